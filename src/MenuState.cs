@@ -1,0 +1,6 @@
+public enum MenuState
+{
+	Inactive,
+	Opening,
+	Active
+}
