@@ -33,6 +33,7 @@ public class LanguageManager : MonoBehaviour
 		string[] splitArray = new string[] { "languageRes/Dialog_box", "languageRes/GamePlayControllersUI", "languageRes/Instructions",
 			"languageRes/level selection", "languageRes/remaing", "languageRes/Select_Scene", "languageRes/setting",
 			"languageRes/shop","languageRes/weapon and health selection"};
+		System.Collections.Generic.List<Sprite> allSprites = new System.Collections.Generic.List<Sprite>();
 		for (int j = 0; j < splitArray.Length; j++)
 		{
 			Object[] sArr = Resources.LoadAll(splitArray[j], typeof(Sprite));
@@ -43,7 +44,9 @@ public class LanguageManager : MonoBehaviour
 				string key = spriteArr[i].name + "_" + spriteArr[i].textureRect.width + "_" + spriteArr[i].textureRect.height;
 				ht.Add(key, spriteArr[i]);
 			}
+			allSprites.AddRange(spriteArr);
 		}
+		spriteArr = allSprites.ToArray();
 	}
 
 
