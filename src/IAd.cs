@@ -495,10 +495,10 @@ public enum HTTPMethod
 }
 public interface IInteractiveIcon
 {
-	event PMAction<GameObjectAnimationPMGUI, int> ShowIconFailEvent;
-	event PMActionInt IconClikedEvent;
-	event PMAction<GameObjectAnimationPMGUI, int> IconHideEvent;
-	event PMActionInt IconShowEvent;
+	event AdAction<GameObjectAnimationPMGUI, int> ShowIconFailEvent;
+	event AdActionInt IconClikedEvent;
+	event AdAction<GameObjectAnimationPMGUI, int> IconHideEvent;
+	event AdActionInt IconShowEvent;
 	bool IsSceneIcon { get; }
 	string Appid { get; }
 	int X { get; }

@@ -1,0 +1,6 @@
+public class HintData
+{
+	public int index;
+
+	public string text;
+}

@@ -1,0 +1,8 @@
+namespace Settings
+{
+	[System.Serializable]
+	public class LevelSettings
+	{
+		public GameMode GameMode;
+	}
+}
