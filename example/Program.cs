@@ -143,9 +143,9 @@ public static class Program
 		{
 			Console.WriteLine("no active object " + name);
 		}
-		else if (target.GetComponent<UnityEngine.UI.Button>() != null)
+		else if (target.GetComponent<UnityEngine.UI.Button>() is UnityEngine.UI.Button uiButton)
 		{
-			target.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+			uiButton.onClick.Invoke();
 		}
 		else
 		{
@@ -163,14 +163,14 @@ public static class Program
 				line = parent.name + "/" + line;
 			}
 			line += go.activeInHierarchy ? " active" : " inactive";
-			if (go.GetComponent<Text>() != null)
-				line += " text=" + go.GetComponent<Text>().text;
-			if (go.GetComponent<Image>() != null)
-				line += " sprite=" + go.GetComponent<Image>().sprite.name + " width=" + go.GetComponent<Image>().sprite.textureRect.width;
-			if (go.GetComponent<Camera>() != null)
-				line += " farClipPlane=" + go.GetComponent<Camera>().farClipPlane + " lodBias=" + QualitySettings.lodBias;
-			if (go.GetComponent<exSpriteBorder>() != null)
-				line += " border=" + go.GetComponent<exSpriteBorder>().width + "x" + go.GetComponent<exSpriteBorder>().height;
+			if (go.GetComponent<Text>() is Text text)
+				line += " text=" + text.text;
+			if (go.GetComponent<Image>() is Image image)
+				line += " sprite=" + image.sprite.name + " width=" + image.sprite.textureRect.width;
+			if (go.GetComponent<Camera>() is Camera camera)
+				line += " farClipPlane=" + camera.farClipPlane + " lodBias=" + QualitySettings.lodBias;
+			if (go.GetComponent<exSpriteBorder>() is exSpriteBorder border)
+				line += " border=" + border.width + "x" + border.height;
 			Console.WriteLine(line);
 		}
 		Console.WriteLine("coins=" + StoreManager.Instance.CurrencyCount + " pay_noad=" + PlayerPrefs.GetInt("pay_noad") + " CurrentHint=" + GameSettings.Instance.CurrentHint);
