@@ -72,7 +72,7 @@ public class HintsBox : MonoBehaviour {
     {
         var hintData = hintDataManager.GetRandomHint(Settings.GameSettings.Instance.levelSettings.GameMode);
         Settings.GameSettings.Instance.CurrentHint = hintData.index;
-        hintFont.text = string.Empty;
+        hintFont.text = hintData.text;
         
         UpdateVisuals();
     }

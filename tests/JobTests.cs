@@ -290,6 +290,10 @@ public class JobTests
 		GameSettings.Instance.CurrentHint = -1;
 		Program.Run("press PlayButton");
 		Assert.InRange(GameSettings.Instance.CurrentHint, 0, 2);
+		GameObject box = GameObject.Find("HintsBox");
+		string hint = box.GetComponent<exSpriteFont>().text;
+		Assert.NotEmpty(hint);
+		Assert.Equal(hint.Length * 10 + 300, box.GetComponent<exSpriteBorder>().width);
 
 		GameSettings.Instance.CurrentHint = -1;
 		Program.Run("click 500 500");
