@@ -30,7 +30,7 @@ public class CloseMenuCommand : ButtonCommand
             {
                 MenuManager.Instance.CloseMenu(menuName);
                 if (menuName == "Settings")
-                    OpenMenuCommand.stn.SetActive(true);
+                    OpenMenuCommand.vehicleSelectionButton.SetActive(true);
                 ADManager._instance.showInsert();
             }
         }

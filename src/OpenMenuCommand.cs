@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class OpenMenuCommand : ButtonCommand {
 
-    public static GameObject stn;
+    public static GameObject vehicleSelectionButton;
     GameObject backBtn;
     public string menuName;
 
@@ -16,8 +16,8 @@ public class OpenMenuCommand : ButtonCommand {
             print("=openmenu=");
             // Find sees only active objects, so the button must still be visible when Settings
             // opens.
-            stn = GameObject.Find("GarageVehicleSelectionButton");
-            stn.SetActive(false);
+            vehicleSelectionButton = GameObject.Find("GarageVehicleSelectionButton");
+            vehicleSelectionButton.SetActive(false);
         }
 
         // A destroyed button also counts as missing here, so it is looked up again.
