@@ -30,13 +30,13 @@ public class LanguageManager : MonoBehaviour
 				languagType = jo.Call<int>("getLanguageType");
 			}
 		}
-		string[] splitArray = new string[] { "languageRes/Dialog_box", "languageRes/GamePlayControllersUI", "languageRes/Instructions",
+		string[] languageResFolders = new string[] { "languageRes/Dialog_box", "languageRes/GamePlayControllersUI", "languageRes/Instructions",
 			"languageRes/level selection", "languageRes/remaing", "languageRes/Select_Scene", "languageRes/setting",
 			"languageRes/shop","languageRes/weapon and health selection"};
 		System.Collections.Generic.List<Sprite> allSprites = new System.Collections.Generic.List<Sprite>();
-		for (int j = 0; j < splitArray.Length; j++)
+		for (int j = 0; j < languageResFolders.Length; j++)
 		{
-			Object[] sArr = Resources.LoadAll(splitArray[j], typeof(Sprite));
+			Object[] sArr = Resources.LoadAll(languageResFolders[j], typeof(Sprite));
 			spriteArr = new Sprite[sArr.Length];
 			for (int i = 0; i < sArr.Length; i++)
 			{
