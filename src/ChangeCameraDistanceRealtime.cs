@@ -117,7 +117,7 @@ public class ChangeCameraDistanceRealtime : MonoBehaviour
 
         if (biasChangeEnabled)
         {
-            QualitySettings.lodBias = Mathf.MoveTowards(QualitySettings.lodBias, Mathf.Clamp(QualitySettings.lodBias * distFactor, MinLODBias, MaxLODBias), BiasStep); ;
+            QualitySettings.lodBias = Mathf.MoveTowards(QualitySettings.lodBias, Mathf.Clamp(QualitySettings.lodBias * distFactor, MinLODBias, MaxLODBias), BiasStep);
         }
     }
 }
